@@ -6,7 +6,8 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using System.Web.UI.HtmlControls;
-using System.Data.SqlClient;
+using System.Data;
+using System.Linq;
 using AjaxControlToolkit;
 
 public partial class LateAttendance : System.Web.UI.Page
@@ -88,6 +89,90 @@ public partial class LateAttendance : System.Web.UI.Page
     }
 
     /// <summary>
+    /// The student columns that the lookup types 0 to 3 (ddlrollno's values) search.
+    /// </summary>
+    private static readonly string[] LookupColumns = { "s.smartcard_no", "s.roll_no", "s.reg_no", "s.stud_name" };
+
+    protected void Page_Load(object sender, EventArgs e)
+    {
+        if (IsPostBack)
+            return;
+        ddl_College.DataSource = DataAccess.Select("SELECT college_code, collname FROM colleges ORDER BY collname");
+        ddl_College.DataTextField = "collname";
+        ddl_College.DataValueField = "college_code";
+        ddl_College.DataBind();
+    }
+
+    protected void ddlrollno_selectedindexchanged(object sender, EventArgs e)
+    {
+        txt_smartno.Visible = ddlrollno.SelectedValue == "0";
+        txt_rollno.Visible = !txt_smartno.Visible;
+        txt_smartno.Text = txt_rollno.Text = "";
+        ShowStudent(null);
+        lbl_error.Visible = false;
+    }
+
+    /// <summary>
+    /// A value entered in either lookup box: find the student in the selected college by the
+    /// selected lookup type and record a late entry for today, at most one a day.
+    /// </summary>
+    protected void txt_lookup_TextChanged(object sender, EventArgs e)
+    {
+        string value = ((TextBox)sender).Text.Trim();
+        DataTable students = value == "" ? new DataTable() : DataAccess.Select(
+            "SELECT s.roll_no, s.reg_no, s.stud_name, s.stud_type, d.course || ' - ' || d.branch AS degree, s.photo_url"
+            + " FROM students s JOIN degrees d ON d.degree_code = s.degree_code WHERE d.college_code = @p0 AND "
+            + LookupColumns[int.Parse(ddlrollno.SelectedValue)] + " = @p1 ORDER BY s.roll_no",
+            ddl_College.SelectedValue, value);
+        lbl_error.Visible = students.Rows.Count == 0;
+        if (lbl_error.Visible)
+        {
+            lbl_error.Text = value == "" ? "Please enter the " + ddlrollno.SelectedItem.Text
+                : "No student found for " + ddlrollno.SelectedItem.Text + " " + value;
+            ShowStudent(null);
+            return;
+        }
+        DataRow student = students.Rows[0];
+        ShowStudent(student);
+        DateTime now = DateTime.Now;
+        string today = now.ToString("yyyy-MM-dd");
+        bool recorded = DataAccess.Execute(
+            "INSERT OR IGNORE INTO late_entries (roll_no, entry_date, entry_time) VALUES (@p0, @p1, @p2)",
+            student["roll_no"], today, now.ToString("HH:mm:ss")) == 1;
+        DataRow entry = DataAccess.Select(
+            "SELECT entry_time, (SELECT COUNT(*) FROM late_entries WHERE roll_no = @p0) FROM late_entries"
+            + " WHERE roll_no = @p0 AND entry_date = @p1", student["roll_no"], today).Rows[0];
+        lbl_att.Text = (recorded ? "Late entry recorded at " : "Late entry already recorded today at ") + entry[0];
+        lblcon.Text = entry[1].ToString();
+    }
+
+    /// <summary>
+    /// Fills Panel1 with the student, or empties it when there is none.
+    /// </summary>
+    private void ShowStudent(DataRow student)
+    {
+        TextBox[] boxes = { txt_studentname, txt_roll_no, Txtreg, txt_studenttype, txt_degree };
+        string[] columns = { "stud_name", "roll_no", "reg_no", "stud_type", "degree" };
+        for (int i = 0; i < boxes.Length; i++)
+            boxes[i].Text = student == null ? "" : student[columns[i]].ToString();
+        lbl_studimage.ImageUrl = student == null ? "" : student["photo_url"].ToString();
+        lbl_att.Text = lblcon.Text = "";
+    }
+
+    /// <summary>
+    /// The roll numbers that start with prefixText, in order, at most count: the page method that
+    /// autocomplete_rollno calls.
+    /// </summary>
+    [System.Web.Services.WebMethod]
+    public static string[] Getrno(string prefixText, int count)
+    {
+        DataTable rolls = DataAccess.Select(
+            "SELECT roll_no FROM students WHERE substr(roll_no, 1, length(@p0)) = @p0 ORDER BY roll_no LIMIT @p1",
+            prefixText, count);
+        return rolls.Rows.Cast<DataRow>().Select(row => row[0].ToString()).ToArray();
+    }
+
+    /// <summary>
     /// Each Build method assigns the designer field as well as returning the control, so other code
     /// in the class can reach it by name.
     /// </summary>
@@ -145,6 +230,7 @@ public partial class LateAttendance : System.Web.UI.Page
         txt_smartno.TextMode = TextBoxMode.Password;
         txt_smartno.Attributes["onkeypress"] = "return enterkeyvoid(event)";
         txt_smartno.Attributes["placeholder"] = "Smartcard No";
+        txt_smartno.TextChanged += new EventHandler(txt_lookup_TextChanged);
         content.Controls.Add(txt_smartno);
 
         FilteredTextBoxExtender1 = new FilteredTextBoxExtender();
@@ -162,6 +248,7 @@ public partial class LateAttendance : System.Web.UI.Page
         txt_rollno.Width = Unit.Pixel(110);
         txt_rollno.Visible = false;
         txt_rollno.Attributes["onchange"] = "return getsmartrollno(this)";
+        txt_rollno.TextChanged += new EventHandler(txt_lookup_TextChanged);
         content.Controls.Add(txt_rollno);
 
         FilteredTextBoxExtender2 = new FilteredTextBoxExtender();

@@ -281,7 +281,7 @@
                                 Font-Bold="True" onkeypress="display()"></asp:TextBox>
                             <asp:FilteredTextBoxExtender ID="FilteredTextBoxExtender4" runat="server" Enabled="True"
                                 TargetControlID="txtexcel" FilterType="UppercaseLetters, LowercaseLetters, Custom, Numbers"
-                                ValidChars="!@$%^&*()_+|}{][':;?><,." InvalidChars="/\">
+                                ValidChars="!@$%^&*()_+|}{][':;?><,." InvalidChars="\/">
                             </asp:FilteredTextBoxExtender>
                         </td>
                         <td>

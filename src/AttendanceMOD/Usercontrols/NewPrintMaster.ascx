@@ -1,0 +1,1 @@
+<%@ Control Language="C#" Inherits="Usercontrols_NewPrintMaster" ClassName="NewPrintMaster" %>
