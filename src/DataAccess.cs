@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Web.Configuration;
+using System.Web.UI.WebControls;
 using Mono.Data.Sqlite;
 
 /// <summary>
@@ -37,5 +38,24 @@ public static class DataAccess
         using (SqliteCommand command = NewCommand(sql, values))
         using (command.Connection)
             return command.ExecuteNonQuery();
+    }
+
+    /// <summary>Fills a list from a query whose first column is the value and last column the text.</summary>
+    public static void Bind(ListControl list, string sql, params object[] values)
+    {
+        DataTable items = Select(sql, values);
+        list.DataValueField = items.Columns[0].ColumnName;
+        list.DataTextField = items.Columns[items.Columns.Count - 1].ColumnName;
+        list.DataSource = items;
+        list.DataBind();
+    }
+
+    /// <summary>Lists 1 to the number the query answers, or nothing when it answers no row.</summary>
+    public static void BindNumbers(ListControl list, string sql, params object[] values)
+    {
+        DataTable count = Select(sql, values);
+        list.Items.Clear();
+        for (int number = 1; count.Rows.Count > 0 && number <= Convert.ToInt32(count.Rows[0][0]); number++)
+            list.Items.Add(number.ToString());
     }
 }

@@ -97,10 +97,7 @@ public partial class LateAttendance : System.Web.UI.Page
     {
         if (IsPostBack)
             return;
-        ddl_College.DataSource = DataAccess.Select("SELECT college_code, collname FROM colleges ORDER BY collname");
-        ddl_College.DataTextField = "collname";
-        ddl_College.DataValueField = "college_code";
-        ddl_College.DataBind();
+        DataAccess.Bind(ddl_College, "SELECT college_code, collname FROM colleges ORDER BY collname");
     }
 
     protected void ddlrollno_selectedindexchanged(object sender, EventArgs e)

@@ -13,10 +13,7 @@ public partial class ConsoliatedCumulative_AttnReport : System.Web.UI.Page
     {
         if (IsPostBack)
             return;
-        ddl_college.DataSource = DataAccess.Select("SELECT college_code, collname FROM colleges ORDER BY collname");
-        ddl_college.DataTextField = "collname";
-        ddl_college.DataValueField = "college_code";
-        ddl_college.DataBind();
+        DataAccess.Bind(ddl_college, "SELECT college_code, collname FROM colleges ORDER BY collname");
         txt_date.Text = DateTime.Today.ToString("d/MM/yyyy", CultureInfo.InvariantCulture);
         chk_hour_CheckedChanged(sender, e);
         ddlcollege_SelectedIndexChanged(sender, e);
@@ -26,10 +23,7 @@ public partial class ConsoliatedCumulative_AttnReport : System.Web.UI.Page
     protected void ddlcollege_SelectedIndexChanged(object sender, EventArgs e)
     {
         HideReport();
-        cbl_hour.Items.Clear();
-        DataTable college = DataAccess.Select("SELECT no_of_hours FROM colleges WHERE college_code = @p0", ddl_college.SelectedValue);
-        for (int hour = 1; college.Rows.Count > 0 && hour <= Convert.ToInt32(college.Rows[0][0]); hour++)
-            cbl_hour.Items.Add(hour.ToString());
+        DataAccess.BindNumbers(cbl_hour, "SELECT no_of_hours FROM colleges WHERE college_code = @p0", ddl_college.SelectedValue);
         cbl_hour_SelectedIndexChanged(sender, e);
     }
 

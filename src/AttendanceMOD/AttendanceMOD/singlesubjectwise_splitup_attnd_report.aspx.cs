@@ -15,55 +15,42 @@ public partial class singlesubjectwise_splitup_attnd_report : System.Web.UI.Page
     {
         if (IsPostBack)
             return;
-        Bind(ddlbatch, "SELECT DISTINCT batch_year FROM students ORDER BY batch_year DESC");
+        DataAccess.Bind(ddlbatch, "SELECT DISTINCT batch_year FROM students ORDER BY batch_year DESC");
         ddlbatch_SelectedIndexChanged(sender, e);
         txtFromDate.Text = txtToDate.Text = DateTime.Today.ToString("d/MM/yyyy", CultureInfo.InvariantCulture);
         frmlbl.Visible = tolbl.Visible = tofromlbl.Visible = false;
     }
 
-    /// <summary>Fills a list from a query whose first column is the value and last the text.</summary>
-    private static void Bind(ListControl list, string sql, params object[] values)
-    {
-        DataTable items = DataAccess.Select(sql, values);
-        list.DataValueField = items.Columns[0].ColumnName;
-        list.DataTextField = items.Columns[items.Columns.Count - 1].ColumnName;
-        list.DataSource = items;
-        list.DataBind();
-    }
-
     protected void ddlbatch_SelectedIndexChanged(object sender, EventArgs e)
     {
-        Bind(ddldegree, "SELECT DISTINCT d.course FROM degrees d JOIN students s ON s.degree_code = d.degree_code"
+        DataAccess.Bind(ddldegree, "SELECT DISTINCT d.course FROM degrees d JOIN students s ON s.degree_code = d.degree_code"
             + " WHERE s.batch_year = @p0 ORDER BY d.course", ddlbatch.SelectedValue);
         ddldegree_SelectedIndexChanged(sender, e);
     }
 
     protected void ddldegree_SelectedIndexChanged(object sender, EventArgs e)
     {
-        Bind(ddlbranch, "SELECT DISTINCT d.degree_code, d.branch FROM degrees d JOIN students s ON s.degree_code = d.degree_code"
+        DataAccess.Bind(ddlbranch, "SELECT DISTINCT d.degree_code, d.branch FROM degrees d JOIN students s ON s.degree_code = d.degree_code"
             + " WHERE s.batch_year = @p0 AND d.course = @p1 ORDER BY d.branch", ddlbatch.SelectedValue, ddldegree.SelectedValue);
         ddlbranch_SelectedIndexChanged(sender, e);
     }
 
     protected void ddlbranch_SelectedIndexChanged(object sender, EventArgs e)
     {
-        ddlduration.Items.Clear();
-        DataTable degree = DataAccess.Select("SELECT duration FROM degrees WHERE degree_code = @p0", ddlbranch.SelectedValue);
-        for (int semester = 1; degree.Rows.Count > 0 && semester <= Convert.ToInt32(degree.Rows[0][0]); semester++)
-            ddlduration.Items.Add(semester.ToString());
+        DataAccess.BindNumbers(ddlduration, "SELECT duration FROM degrees WHERE degree_code = @p0", ddlbranch.SelectedValue);
         ddlduration_SelectedIndexChanged(sender, e);
     }
 
     protected void ddlduration_SelectedIndexChanged(object sender, EventArgs e)
     {
-        Bind(ddlsec, "SELECT DISTINCT sections FROM students WHERE batch_year = @p0 AND degree_code = @p1 AND sections <> ''"
+        DataAccess.Bind(ddlsec, "SELECT DISTINCT sections FROM students WHERE batch_year = @p0 AND degree_code = @p1 AND sections <> ''"
             + " ORDER BY sections", ddlbatch.SelectedValue, ddlbranch.SelectedValue);
         ddlsec_SelectedIndexChanged(sender, e);
     }
 
     protected void ddlsec_SelectedIndexChanged(object sender, EventArgs e)
     {
-        Bind(ddlsubject, "SELECT subject_no, subject_name FROM subjects WHERE degree_code = @p0 AND semester = @p1"
+        DataAccess.Bind(ddlsubject, "SELECT subject_no, subject_name FROM subjects WHERE degree_code = @p0 AND semester = @p1"
             + " ORDER BY subject_name", ddlbranch.SelectedValue, ddlduration.SelectedValue);
         ddlsubject_SelectedIndexChanged(sender, e);
     }
