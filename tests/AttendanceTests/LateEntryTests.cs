@@ -22,6 +22,12 @@ namespace AttendanceTests
 
         private const string Path = "/Late_Attendance.aspx";
 
+        private static async Task<WebForm> LookUpByRollNo(string value)
+        {
+            WebForm page = await (await WebForm.Open(Path)).Post(("ddlrollno", "1"));
+            return await page.Post(("txt_rollno", value));
+        }
+
         [Fact]
         public async Task OpenListsTheCollegesWithTheSmartCardBox()
         {
@@ -72,9 +78,7 @@ namespace AttendanceTests
         [Fact]
         public async Task RollNoRecordsAnotherDaysEntryAndCountsBoth()
         {
-            WebForm page = await WebForm.Open(Path);
-            page = await page.Post(("ddlrollno", "1"));
-            page = await page.Post(("txt_rollno", "N003"));
+            WebForm page = await LookUpByRollNo("N003");
             Assert.Equal("Chitra", page.Value("txt_studentname"));
             Assert.StartsWith("Late entry recorded at ", page.Text("lbl_att"));
             Assert.Equal("2", page.Text("lblcon"));
@@ -83,9 +87,7 @@ namespace AttendanceTests
         [Fact]
         public async Task StudentOfAnotherCollegeIsNotFoundAndNothingIsRecorded()
         {
-            WebForm page = await WebForm.Open(Path);
-            page = await page.Post(("ddlrollno", "1"));
-            page = await page.Post(("txt_rollno", "S001"));
+            WebForm page = await LookUpByRollNo("S001");
             Assert.Equal("No student found for Roll No S001", page.Text("lbl_error"));
             Assert.Equal("", page.Value("txt_studentname"));
             Assert.Equal("", page.Text("lbl_att"));
@@ -94,9 +96,7 @@ namespace AttendanceTests
         [Fact]
         public async Task EmptyBoxAsksForAValue()
         {
-            WebForm page = await WebForm.Open(Path);
-            page = await page.Post(("ddlrollno", "1"));
-            page = await page.Post(("txt_rollno", "  "));
+            WebForm page = await LookUpByRollNo("  ");
             Assert.Equal("Please enter the Roll No", page.Text("lbl_error"));
             Assert.Equal("", page.Value("txt_studentname"));
         }
