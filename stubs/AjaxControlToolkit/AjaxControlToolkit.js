@@ -106,7 +106,7 @@ AjaxControlToolkit.calendar = function (id, o) {
         do {
             row = table.insertRow(-1);
             for (var i = 0; i < 7; i++, day.setDate(day.getDate() + 1)) {
-                var chosen = new Date(day.getTime());
+                let chosen = new Date(day.getTime());
                 cell(row, day.getMonth() == shown.getMonth() ? day.getDate() : "", day.getMonth() != shown.getMonth() ? null : function () {
                     target.value = format(chosen);
                     calendar.style.display = "none";
