@@ -234,7 +234,7 @@ public partial class LateAttendance : System.Web.UI.Page
         FilteredTextBoxExtender1.ID = "FilteredTextBoxExtender1";
         // TargetControlID is resolved by ID inside the same naming container, so the extender and
         // its target must stay in this UpdatePanel.
-        FilteredTextBoxExtender1.TargetControlID = "txt_rollno";
+        FilteredTextBoxExtender1.TargetControlID = "txt_smartno";
         FilteredTextBoxExtender1.FilterType = LettersNumbersAndCustom;
         FilteredTextBoxExtender1.ValidChars = " .";
         content.Controls.Add(FilteredTextBoxExtender1);
